@@ -4,7 +4,7 @@ namespace Assets.Scripts.UI.Helpers
     /// Display names shown to users. Changing the text changes what matches stored or compared
     /// names.
     /// </summary>
-    public class DiveComputersConstId
+    public partial struct DiveComputersConstId
     {
         /// <summary>
         /// Placeholder for an unidentified model; the comment after it says the value is used
@@ -34,12 +34,12 @@ namespace Assets.Scripts.UI.Helpers
     /// Model number strings are matched against ModelNumberAscii; this is what tells Tern and Tern
     /// TX apart.
     /// </summary>
-    public class DiveComputerModelNumberAscii
+    public partial class DiveComputerModelNumberAscii
     {
         public const string Tern = "15301";
         public const string TernTx = "15302";
     }
-    public class DiveComputerProductArray
+    public partial class DiveComputerProductArray
     {
         public DiveComputerProductArray() { }
         /// <summary>

@@ -6,7 +6,7 @@ namespace Assets.Scripts.UI.Helpers
     /// <summary>
     /// One entry describing a dive computer model, keyed by id.
     /// </summary>
-    public struct DiveComputersConstId
+    public partial struct DiveComputersConstId
     {
         public int id;
         public string computerModel;
@@ -19,7 +19,7 @@ namespace Assets.Scripts.UI.Helpers
     /// Maps byte codes to characters for model number text. A byte without an entry has no mapping,
     /// so indexing the dictionary with it throws KeyNotFoundException.
     /// </summary>
-    public class DiveComputerModelNumberAscii
+    public partial class DiveComputerModelNumberAscii
     {
         public Dictionary<byte, char> asciiDict = new Dictionary<byte, char>()
         {
@@ -37,7 +37,7 @@ namespace Assets.Scripts.UI.Helpers
         };
     }
 
-    public class DiveComputerProductArray
+    public partial class DiveComputerProductArray
     {
         int mLen = 32;
         private byte[] produceArray;
@@ -63,7 +63,7 @@ namespace Assets.Scripts.UI.Helpers
                 }
                 if (produceArray.Length > mLen)
                 {
-                    byte[] newArray = new byte[mLen-1];
+                    byte[] newArray = new byte[mLen];
                     Array.Copy(produceArray, newArray, newArray.Length);
                     return newArray;
                 }
