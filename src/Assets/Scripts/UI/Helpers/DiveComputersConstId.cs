@@ -33,7 +33,7 @@ namespace Assets.Scripts.UI.Helpers
             { 0x37, '7' },
             { 0x38, '8' },
             { 0x39, '9' },
-            { 0x40, '.' }
+            { 0x2E, '.' }
         };
     }
 
