@@ -40,40 +40,40 @@ namespace Assets.Scripts.UI.Helpers
     public partial class DiveComputerProductArray
     {
         int mLen = 32;
-        private byte[] produceArray;
+        private byte[] productArray;
 
         public byte[] ProductArray
         {
             get 
             {
                 // A null array stays null and is not padded.
-                if (produceArray == null)
+                if (productArray == null)
                     return null;
                 // Pads with zero bytes up to mLen, so a 20-byte array comes back as 32 bytes with
                 // 12 trailing zeros. The stored array is left unchanged.
-                if (produceArray.Length < mLen)
+                if (productArray.Length < mLen)
                 {
-                    int patchLen = mLen - produceArray.Length;
-                    List<byte> returnList = new List<byte>(produceArray);
+                    int patchLen = mLen - productArray.Length;
+                    List<byte> returnList = new List<byte>(productArray);
                     for (int i = 0; i < patchLen; i++)
                     {
-                        returnList.Add((byte)0x0);
+                        returnList.Add(0);
                     }
                     return returnList.ToArray();
                 }
-                if (produceArray.Length > mLen)
+                if (productArray.Length > mLen)
                 {
                     byte[] newArray = new byte[mLen];
-                    Array.Copy(produceArray, newArray, newArray.Length);
+                    Array.Copy(productArray, newArray, newArray.Length);
                     return newArray;
                 }
 
                 // An array of exactly mLen bytes is returned as the stored instance, not a copy.
-                return produceArray;
+                return productArray;
             }
             set
             {
-                produceArray = value;
+                productArray = value;
             }
         }
     }
