@@ -268,7 +268,7 @@ namespace DiveLogModels
             this.Timestamp = RemoteDateTime.UtcNow.RemoveMs();
             // The time is marked reliable only when a nonzero remote offset is known. With an
             // offset of 0 the local clock was not corrected and "false" is stored.
-            this.ReliableTime = RemoteDateTime.GetOffsetMs() != 0 ? "true" : "false";
+            this.ReliableTime = RemoteDateTime.GetOffsetMs() != 0 ? XMLConstants.RELIABLE_TRUE : XMLConstants.RELIABLE_FALSE;
         }
 
         /// <summary>

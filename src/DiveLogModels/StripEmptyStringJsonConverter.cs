@@ -18,7 +18,7 @@ namespace DiveLogModels
         {
             if (reader.TokenType == JsonToken.String)
             {
-                return (string)reader.Value;
+                return reader.Value;
             }
 
             return "";
